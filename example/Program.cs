@@ -7,7 +7,7 @@ namespace BRARIRA.EditorTool.Example
 	public enum Mode { Walk, Run, Fly }
 
 	/// <summary>
-	/// 代替MonoBehaviour的组件.
+	/// 代替MonoBehaviour.
 	/// </summary>
 	public class Player
 	{
@@ -29,7 +29,7 @@ namespace BRARIRA.EditorTool.Example
 		}
 
 		/// <summary>
-		/// 先用name=value设置变量,再像Inspector一样绘制每个public变量.
+		/// 先用name=value设置变量,再像Inspector一样绘制.
 		/// </summary>
 		public static void Draw(object component, params string[] args)
 		{

@@ -1,5 +1,4 @@
 // Stand-in for the few parts of Unity's UnityEngine and UnityEditor that this project calls; not Unity.
-// Its inspector prints each field it draws as one line "name: value".
 using System;
 using System.Linq;
 using System.Reflection;
@@ -10,9 +9,6 @@ namespace UnityEngine
 	{
 	}
 
-	/// <summary>
-	/// A place in the inspector; only its height is kept.
-	/// </summary>
 	public struct Rect
 	{
 		public float height { get; set; }
@@ -21,11 +17,6 @@ namespace UnityEngine
 	public class GUIContent
 	{
 		public string text { get; set; }
-
-		public GUIContent(string text)
-		{
-			this.text = text;
-		}
 	}
 }
 
@@ -48,10 +39,7 @@ namespace UnityEditor
 	{
 		public PropertyAttribute attribute { get; internal set; }
 
-		public virtual float GetPropertyHeight(SerializedProperty property, GUIContent label)
-		{
-			return EditorGUI.GetPropertyHeight(property, label, true);
-		}
+		public virtual float GetPropertyHeight(SerializedProperty property, GUIContent label) => 18;
 
 		public virtual void OnGUI(Rect position, SerializedProperty property, GUIContent label)
 		{
@@ -67,9 +55,6 @@ namespace UnityEditor
 			this.target = target;
 		}
 
-		/// <summary>
-		/// Null where the target has no public field of that name.
-		/// </summary>
 		public SerializedProperty FindProperty(string propertyPath)
 		{
 			FieldInfo info = target.GetType().GetField(propertyPath);
@@ -90,13 +75,7 @@ namespace UnityEditor
 
 	public static class EditorGUI
 	{
-		/// <summary>
-		/// One line a field.
-		/// </summary>
-		public static float GetPropertyHeight(SerializedProperty property, GUIContent label, bool includeChildren)
-		{
-			return 18;
-		}
+		public static float GetPropertyHeight(SerializedProperty property, GUIContent label, bool includeChildren) => 18;
 
 		public static bool PropertyField(Rect position, SerializedProperty property, GUIContent label, bool includeChildren)
 		{
@@ -108,11 +87,11 @@ namespace UnityEditor
 	public static class EditorGUILayout
 	{
 		/// <summary>
-		/// Draws the field through the PropertyDrawer registered (in this assembly) for its PropertyAttribute, else plainly.
+		/// Draws through the drawer (in this assembly) named for the field's attribute, else plainly.
 		/// </summary>
 		public static bool PropertyField(SerializedProperty property)
 		{
-			GUIContent label = new GUIContent(property.name);
+			GUIContent label = new GUIContent { text = property.name };
 			PropertyAttribute attribute = property.fieldInfo.GetCustomAttribute<PropertyAttribute>();
 			Type drawerType = attribute == null ? null : typeof(PropertyDrawer).Assembly.GetTypes().FirstOrDefault(
 				t => t.GetCustomAttributes<CustomPropertyDrawer>().Any(c => c.type == attribute.GetType()));
